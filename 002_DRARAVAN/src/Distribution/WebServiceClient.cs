@@ -12,7 +12,7 @@ namespace DRARAVAN.Distribution
         /// <summary>
         /// Create a client that faithfully represents our needs.
         /// </summary>
-        /// <returns>Instance of DRARAVANClientServicesClient that has a BasicHttpBinding set up with a 10 minute receive timeout, and access to our server.</returns>
+        /// <returns>Instance of DRARAVANClientServicesClient that has a BasicHttpBinding set up with a 10 minute receive timeout, and access to the server that the ClientServicesAddress setting names.</returns>
         public static DRARAVAN.Deployment.ClientServices.DRARAVANClientServicesClient CreateWebServiceInstance()
         {
             // Transport mode requires the https endpoint below. The user names and passwords
@@ -35,7 +35,7 @@ namespace DRARAVAN.Distribution
             binding.UseDefaultWebProxy=true;
 
             // A new client per call, so each reporter and session service holds its own instance.
-            DRARAVAN.Deployment.ClientServices.DRARAVANClientServicesClient client=new DRARAVAN.Deployment.ClientServices.DRARAVANClientServicesClient(binding,new EndpointAddress("https://www.gameservices.example/DRARAVANClientServices.svc"));
+            DRARAVAN.Deployment.ClientServices.DRARAVANClientServicesClient client=new DRARAVAN.Deployment.ClientServices.DRARAVANClientServicesClient(binding,new EndpointAddress(Properties.Settings.Default.ClientServicesAddress));
             return client;
         }
     }

@@ -12,5 +12,14 @@ namespace DRARAVAN.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.gameservices.example/DRARAVANClientServices.svc")]
+        public string ClientServicesAddress {
+            get {
+                return ((string)(this["ClientServicesAddress"]));
+            }
+        }
     }
 }

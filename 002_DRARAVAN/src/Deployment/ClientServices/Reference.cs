@@ -8,7 +8,6 @@ namespace DRARAVAN.Deployment.ClientServices {
     /// data contract namespace onto this CLR namespace, so types such as NetworkSessionInfo
     /// deserialize here.
     /// </summary>
-    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [global::System.ServiceModel.ServiceContractAttribute(ConfigurationName="IDNAClientServices")]
     public interface IDNAClientServices {
@@ -115,7 +114,6 @@ namespace DRARAVAN.Deployment.ClientServices {
     /// Contract plus IClientChannel, so a channel created by a ChannelFactory can be both called
     /// and opened, closed or aborted.
     /// </summary>
-    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public interface IDNAClientServicesChannel : DRARAVAN.Deployment.ClientServices.IDNAClientServices, global::System.ServiceModel.IClientChannel {
     }

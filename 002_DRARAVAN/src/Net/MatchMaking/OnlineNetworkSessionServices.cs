@@ -193,6 +193,7 @@ namespace DRARAVAN.Net.MatchMaking
             {
                 retval[i]=new ClientSessionInfo();
                 ClientServices.NetworkSessionInfo sinfo = retvals[i];
+                retval[i].SessionID=sinfo.SessionGUID;
                 retval[i].CurrentPlayers=sinfo.CurrentPlayers;
                 retval[i].HostUserName=sinfo.HostName;
                 // Same mapping as UpdateClientInfo; a change to one should be made to the other.

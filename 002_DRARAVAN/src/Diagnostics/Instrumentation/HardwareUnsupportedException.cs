@@ -1,0 +1,18 @@
+using System;
+
+namespace DRARAVAN.Diagnostics.Instrumentation
+{
+    /// <summary>
+    /// Thrown when this machine's hardware can't run the program.
+    /// </summary>
+    public class HardwareUnsupportedException : Exception
+    {
+        /// <summary>
+        /// Create a new instance of this class.
+        /// </summary>
+        /// <param name="message">What the hardware lacks.</param>
+        public HardwareUnsupportedException(string message) : base(message)
+        {
+        }
+    }
+}
