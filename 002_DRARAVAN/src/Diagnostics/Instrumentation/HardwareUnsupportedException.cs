@@ -14,5 +14,14 @@ namespace DRARAVAN.Diagnostics.Instrumentation
         public HardwareUnsupportedException(string message) : base(message)
         {
         }
+
+        /// <summary>
+        /// Create a new instance of this class.
+        /// </summary>
+        /// <param name="message">What the hardware lacks.</param>
+        /// <param name="innerException">The failure that showed it.</param>
+        public HardwareUnsupportedException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
     }
 }
