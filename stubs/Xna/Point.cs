@@ -1,0 +1,15 @@
+// Stand-in for the XNA Framework 4.0 (see Game.cs): only the members that the project calls.
+namespace Microsoft.Xna.Framework
+{
+    public struct Point
+    {
+        public int X;
+        public int Y;
+
+        public Point(int x, int y)
+        {
+            X = x;
+            Y = y;
+        }
+    }
+}
