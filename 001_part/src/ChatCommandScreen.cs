@@ -67,7 +67,7 @@ public partial class ChatCommandScreen : UIControlScreen
     {
         Editor.Text = "";
         Editor.HasFocus = true;
-        base.OnPushed();
+        base.OnActivated();
     }
 
     protected override bool OnPlayerInput(InputManager inputManager, GameController controller, KeyboardInput chatController, GameTime gameTime)

@@ -94,6 +94,27 @@ public class OnlineServicesTests
         Assert.Contains(nameof(CrashReportSendsMessageStackVersionAndSecondsSinceStart), wrapped.Groups[1].Value);
     }
 
+    [Fact]
+    public void CrashReportStillReachesTheBaseWhenTheServiceCannotBeReached()
+    {
+        ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(OnlineServices).Assembly
+            .GetType("DRARAVAN.Properties.Settings").GetProperty("Default").GetValue(null);
+        settings["ClientServicesAddress"] = "https://localhost:44399/DRARAVANClientServices.svc";
+        OnlineIssueReporter reporter = new OnlineIssueReporter("alice", "secret", ProductID, DateTime.UtcNow, new Version(2, 5));
+        StringWriter error = new StringWriter();
+        TextWriter standardError = Console.Error;
+        Console.SetError(error);
+        try
+        {
+            reporter.ReportCrash(new HardwareUnsupportedException("No service"));
+        }
+        finally
+        {
+            Console.SetError(standardError);
+        }
+        Assert.Contains("Crash: DRARAVAN.Diagnostics.Instrumentation.HardwareUnsupportedException: No service", error.ToString());
+    }
+
     static HostSessionInfo Host(OnlineNetworkSessionServices sessions, string name, int property)
     {
         CreateSessionInfo create = new CreateSessionInfo { Name = name, MaxPlayers = 6, NetworkPort = 27015, IsPublic = true };

@@ -84,8 +84,15 @@ namespace DRARAVAN.Diagnostics.IssueReporting
                 // _startTime must be UTC to match UtcNow. A start at 10:00:00Z and a crash at
                 // 10:02:30Z gives 150 seconds.
                 TimeSpan delapsed=DateTime.UtcNow-_startTime;
-                clientServices.ReportCrash(_username,_password,_productID,MachineID.LocalID.ToByteArray(),machineString,errtext,stack,(float)delapsed.TotalSeconds,_version.ToString());
-                // Runs only after the web service call has returned.
+                try
+                {
+                    clientServices.ReportCrash(_username,_password,_productID,MachineID.LocalID.ToByteArray(),machineString,errtext,stack,(float)delapsed.TotalSeconds,_version.ToString());
+                }
+                catch
+                {
+
+                }
+                // Runs after the web service call has returned or failed.
                 base.ReportCrash(ex);
         }
 
