@@ -22,11 +22,18 @@ public class OnlineServicesTests
 
     public OnlineServicesTests()
     {
-        // Under the test host, Mono's settings provider doesn't read this assembly's config file, so
-        // the address setting is pointed at the stand-in here, as a program's .exe.config would.
+        SetAddress("https://localhost:44321/DRARAVANClientServices.svc");
+    }
+
+    /// <summary>
+    /// Under the test host, Mono's settings provider doesn't read this assembly's config file, so
+    /// the address setting is set here, as a program's .exe.config would.
+    /// </summary>
+    static void SetAddress(string address)
+    {
         ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(OnlineServices).Assembly
             .GetType("DRARAVAN.Properties.Settings").GetProperty("Default").GetValue(null);
-        settings["ClientServicesAddress"] = "https://localhost:44321/DRARAVANClientServices.svc";
+        settings["ClientServicesAddress"] = address;
     }
 
     [Fact]
@@ -97,9 +104,7 @@ public class OnlineServicesTests
     [Fact]
     public void CrashReportStillReachesTheBaseWhenTheServiceCannotBeReached()
     {
-        ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(OnlineServices).Assembly
-            .GetType("DRARAVAN.Properties.Settings").GetProperty("Default").GetValue(null);
-        settings["ClientServicesAddress"] = "https://localhost:44399/DRARAVANClientServices.svc";
+        SetAddress("https://localhost:44399/DRARAVANClientServices.svc");
         OnlineIssueReporter reporter = new OnlineIssueReporter("alice", "secret", ProductID, DateTime.UtcNow, new Version(2, 5));
         StringWriter error = new StringWriter();
         TextWriter standardError = Console.Error;
