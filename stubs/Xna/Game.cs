@@ -13,8 +13,6 @@ namespace Microsoft.Xna.Framework
 {
     public class Game
     {
-        private Form _window;
-
         public GraphicsDevice GraphicsDevice { get; } = new GraphicsDevice();
         public ContentManager Content { get; } = new ContentManager();
 
@@ -26,21 +24,16 @@ namespace Microsoft.Xna.Framework
         {
         }
 
-        public void Exit()
-        {
-            _window.Close();
-        }
-
         /// <summary>
         /// Opens an 800 by 480 window and calls Update and Draw about sixty times a second until
-        /// Exit or the window closes.
+        /// the window closes.
         /// </summary>
         public void Run()
         {
-            _window = new Form { Text = GetType().Name, ClientSize = new Size(800, 480), BackgroundImageLayout = ImageLayout.None };
+            Form window = new Form { Text = GetType().Name, ClientSize = new Size(800, 480), BackgroundImageLayout = ImageLayout.None };
             Bitmap frame = new Bitmap(800, 480);
-            _window.KeyDown += (sender, e) => Keyboard.Down.Add(ToKey(e.KeyCode));
-            _window.KeyUp += (sender, e) => Keyboard.Released.Add(ToKey(e.KeyCode));
+            window.KeyDown += (sender, e) => Keyboard.Down.Add(ToKey(e.KeyCode));
+            window.KeyUp += (sender, e) => Keyboard.Released.Add(ToKey(e.KeyCode));
             GameTime gameTime = new GameTime();
             using (Timer timer = new Timer { Interval = 16 })
             {
@@ -51,11 +44,11 @@ namespace Microsoft.Xna.Framework
                     {
                         Draw(gameTime);
                     }
-                    _window.BackgroundImage = frame;
-                    _window.Invalidate();
+                    window.BackgroundImage = frame;
+                    window.Invalidate();
                 };
                 timer.Start();
-                Application.Run(_window);
+                Application.Run(window);
             }
         }
 
