@@ -57,10 +57,9 @@ public partial class ChatCommandScreen : UIControlScreen
         stateMachine.Screen = this;
         stateMachine.Builder = AsyncVoidMethodBuilder.Create();
         stateMachine.State = -1;
-        AsyncVoidMethodBuilder builder = stateMachine.Builder;
         // State -1 marks the machine as not started, and Start runs it on this thread until it
         // first suspends.
-        builder.Start(ref stateMachine);
+        stateMachine.Builder.Start(ref stateMachine);
     }
 
     public override void OnActivated()

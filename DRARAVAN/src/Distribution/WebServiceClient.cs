@@ -35,8 +35,7 @@ namespace DRARAVAN.Distribution
             binding.UseDefaultWebProxy=true;
 
             // A new client per call, so each reporter and session service holds its own instance.
-            DRARAVAN.Deployment.ClientServices.DRARAVANClientServicesClient client=new DRARAVAN.Deployment.ClientServices.DRARAVANClientServicesClient(binding,new EndpointAddress(Properties.Settings.Default.ClientServicesAddress));
-            return client;
+            return new DRARAVAN.Deployment.ClientServices.DRARAVANClientServicesClient(binding,new EndpointAddress(Properties.Settings.Default.ClientServicesAddress));
         }
     }
 }
