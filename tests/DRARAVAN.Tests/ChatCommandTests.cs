@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 /// <summary>
-/// The chat command jobs and the editing rules they rest on, keys fed frame by frame.
+/// Sending and cancelling a chat command, and the editing rules they rest on, keys fed frame by frame.
 /// </summary>
 public class ChatCommandTests
 {

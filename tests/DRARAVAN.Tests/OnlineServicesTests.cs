@@ -12,7 +12,7 @@ using DRARAVAN.Net.MatchMaking;
 using Xunit;
 
 /// <summary>
-/// The online jobs through the library's own classes, against the stand-in web service that
+/// The online services through the library's own classes, against the stand-in web service that
 /// stubs/ClientServices/start.sh started.
 /// </summary>
 public class OnlineServicesTests
